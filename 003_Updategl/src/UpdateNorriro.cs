@@ -83,6 +83,7 @@ namespace Updategl
             // Later matches overwrite earlier ones, so the chosen file is the last match in
             // listing order, not necessarily the newest.
             sLastFile = sFileName;
+            long.TryParse(item.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[4], out this.lFileSize);
           }
         }//foreach
 
@@ -90,6 +91,7 @@ namespace Updategl
         ftp.Disconnect();
 
         // Получить версию файла
+        this.SFileName = sLastFile;
         this.GetVersion(sLastFile);
       }
       catch (Exception)
@@ -105,9 +107,9 @@ namespace Updategl
       // If no file matched, sFile is empty, nPos is -1 and Substring throws, so GetUpdateInfo
       // fails when the folder has no "norriro-" file.
       int nPos = sFile.ToLower().IndexOf("norriro-");
-      // Takes exactly 5 characters after "norriro-" (6 letters); e.g. "norriro-1.2.3.zip" gives
+      // Takes exactly 5 characters after "norriro-" (8 characters); e.g. "norriro-1.2.3.zip" gives
       // "1.2.3". Shorter tails throw.
-      sVersion = sFile.Substring(nPos + 6, 5);
+      sVersion = sFile.Substring(nPos + 8, 5);
     }//GetVersion
 
     // Получить и сохранить обновления

@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+
+namespace ChildBrowser
+{
+    /// <summary>
+    /// О программе: название, версия и режим работы.
+    /// </summary>
+    public partial class About : Form
+    {
+        public About(bool parentMode)
+        {
+            InitializeComponent();
+            LabelVersion.Text = "Версия " + Application.ProductVersion;
+            LabelMode.Text = parentMode ? "Режим работы: родительский" : "Режим работы: детский";
+        }
+    }
+}
