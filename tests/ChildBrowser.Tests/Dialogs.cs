@@ -39,6 +39,34 @@ namespace ChildBrowser.Tests
 
     static class Private
     {
+        static Private()
+        {
+            // The web engine stand-in (stubs/mono-webkit), as the start command sets it
+            Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
+        }
+
+        /// A main window as ChildBrowser.exe starts it: no arguments, or "url mode"
+        public static MainForm Start(params object[] args)
+        {
+            MainForm form = args.Length == 0 ? new MainForm()
+                : (MainForm)typeof(MainForm).GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null,
+                    new[] { typeof(string), typeof(string) }, null).Invoke(args);
+            form.Show();
+            return form;
+        }
+
+        /// Runs the message loop until the condition holds (10 s at most)
+        public static bool WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condition();
+        }
+
         public static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
