@@ -10,7 +10,7 @@ namespace ChildBrowser
         public About(bool parentMode)
         {
             InitializeComponent();
-            LabelVersion.Text = "Версия " + Application.ProductVersion;
+            LabelVersion.Text = "Версия " + typeof(About).Assembly.GetName().Version;
             LabelMode.Text = parentMode ? "Режим работы: родительский" : "Режим работы: детский";
         }
     }
