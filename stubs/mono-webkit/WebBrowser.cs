@@ -1,7 +1,8 @@
 // Stand-in for a web engine behind Mono's WebBrowser control (MONO_BROWSER_ENGINE=webkit loads the
-// assembly "mono-webkit" and creates Mono.WebKit.WebBrowser). It renders nothing: it loads pages
-// (http by GET, files from disk, about:blank empty), raises the engine's load events on the UI
-// thread, keeps the history and hands out a document that knows its URL, title and body text.
+// assembly "mono-webkit" and creates Mono.WebKit.WebBrowser). It renders nothing (LinkPanel lists
+// a page's links and forms): it loads pages (http by GET, files from disk, about:blank empty),
+// raises the engine's load events on the UI thread, keeps the history and hands out a document
+// that knows its URL, title and body text.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -114,6 +115,7 @@ namespace Mono.WebKit
             }
             if (LoadCommited != null) LoadCommited(this, new LoadCommitedEventArgs(url));
             page = new Page(url, html);
+            LinkPanel.Show(control, page, Go);
             if (ProgressChanged != null) ProgressChanged(this, new Mono.WebBrowser.ProgressChangedEventArgs(100, 100));
             if (LoadFinished != null) LoadFinished(this, new LoadFinishedEventArgs(url));
         }

@@ -108,7 +108,7 @@ def banner_show(q):
     banner = DATA["banners"][BANNER_TURN[0] % len(DATA["banners"])]
     BANNER_TURN[0] += 1
     return page("Баннер", '<bannersize %d %d><bannerlink url="/child_account/banner_click.php?id=%d">'
-                '<a href="#">%s</a>' % (banner["width"], banner["height"], banner["id"], banner["text"]))
+                '<b>%s</b>' % (banner["width"], banner["height"], banner["id"], banner["text"]))
 
 
 def banner_click(q):

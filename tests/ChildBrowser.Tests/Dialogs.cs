@@ -72,6 +72,11 @@ namespace ChildBrowser.Tests
             return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
+        public static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+        }
+
         public static T Get<T>(object target, string field)
         {
             return (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
