@@ -100,7 +100,14 @@ namespace Mono.WebKit
             ThreadPool.QueueUserWorkItem(state =>
             {
                 string html = Fetch(url);
-                control.BeginInvoke((MethodInvoker)(() => Finish(load, url, html, addToHistory)));
+                try
+                {
+                    control.BeginInvoke((MethodInvoker)(() => Finish(load, url, html, addToHistory)));
+                }
+                catch (InvalidOperationException)
+                {
+                    // The control was closed while the page loaded: nobody is left to show it
+                }
             });
         }
 
