@@ -16,9 +16,9 @@ namespace ChildBrowser.Tests
         private readonly Timer timer = new Timer { Interval = 100 };
         private readonly HashSet<Form> known;
 
-        public Dialogs(params Form[] keep)
+        public Dialogs()
         {
-            known = new HashSet<Form>(Application.OpenForms.Cast<Form>().Concat(keep));
+            known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !known.Contains(f) && f.Modal).ToList())
@@ -53,6 +53,12 @@ namespace ChildBrowser.Tests
                     new[] { typeof(string), typeof(string) }, null).Invoke(args);
             form.Show();
             return form;
+        }
+
+        /// Runs the message loop until the window's caption names the page (10 s at most)
+        public static bool Loaded(Form form, string title)
+        {
+            return WaitFor(() => form.Text == title + " - Гогуль");
         }
 
         /// Runs the message loop until the condition holds (10 s at most)

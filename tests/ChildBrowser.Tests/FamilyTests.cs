@@ -26,18 +26,13 @@ namespace ChildBrowser.Tests
             reg.SetRegisterValue("uid", Uid);
             reg.SetRegisterValue("chuid", Masha);
             form = Private.Start("about:blank", "child");
-            Assert.True(Private.WaitFor(() => form.Text == " - Гогуль"));
+            Assert.True(Private.Loaded(form, ""));
         }
 
         public void Dispose()
         {
             form.Dispose();
             dialogs.Dispose();
-        }
-
-        private bool Loaded(string title)
-        {
-            return Private.WaitFor(() => form.Text == title + " - Гогуль");
         }
 
         private string DurationFile
@@ -51,7 +46,7 @@ namespace ChildBrowser.Tests
             Assert.Equal(2, Private.Call(form, "CheckSite", "http://127.0.0.1:8080/catalog/zoo.html"));
 
             Assert.Equal(0, Private.Call(form, "CheckSite", "http://127.0.0.1:8080/catalog/games.html"));
-            Assert.True(Loaded("Сайт запрещен"));
+            Assert.True(Private.Loaded(form, "Сайт запрещен"));
 
             Private.Set(form, "SFieldChuid", Parent);
             Assert.Equal(0, Private.Call(form, "CheckSite", "http://127.0.0.1:8080/catalog/zoo.html"));
@@ -65,18 +60,18 @@ namespace ChildBrowser.Tests
         public void FamilyEntryAsChildAndAsParent()
         {
             Private.Call(form, "EnterFamily", Site + "family_entry.php?cui=" + Masha);
-            Assert.True(Loaded("Детская страница"));
+            Assert.True(Private.Loaded(form, "Детская страница"));
             Assert.Equal(Masha, reg.GetRegisterValue("chuid"));
             Assert.False(Private.Get<bool>(form, "BParentMode"));
 
             Private.Set(form, "BFamilyEnter", false);
             Private.Call(form, "EnterFamily", Site + "family_entry.php?cui=" + Parent);
-            Assert.True(Loaded("Вход родителя"));
+            Assert.True(Private.Loaded(form, "Вход родителя"));
             Assert.False(Private.Get<bool>(form, "BParentMode"));
 
             Private.Set(form, "BFamilyEnter", false);
             Private.Call(form, "EnterFamily", Site + "family_entry.php?cui=" + Parent + "&p=papa");
-            Assert.True(Loaded("Родительская страница"));
+            Assert.True(Private.Loaded(form, "Родительская страница"));
             Assert.True(Private.Get<bool>(form, "BParentMode"));
             Assert.Equal("родительский режим", Private.Get<ToolStripStatusLabel>(form, "ToolStripStatusMode").Text);
         }
@@ -103,7 +98,7 @@ namespace ChildBrowser.Tests
 
             File.WriteAllText(dir + Masha + ".dur", "02:00:00!02:00:00!" + DateTime.Today + "\n");
             Assert.True(CheckChild(Masha));
-            Assert.True(Loaded("Время вышло"));
+            Assert.True(Private.Loaded(form, "Время вышло"));
 
             Assert.True(CheckChild(Petya));
         }
@@ -114,7 +109,7 @@ namespace ChildBrowser.Tests
             Assert.False(CheckChild(Masha));
             File.WriteAllText(dir + Masha + ".dur", "02:00:00!02:00:00!" + DateTime.Today + "\n");
             Private.Call(form, "timerDuration_Tick", form, EventArgs.Empty);
-            Assert.True(Loaded("Время вышло"));
+            Assert.True(Private.Loaded(form, "Время вышло"));
             Assert.True(Private.Get<bool>(form, "IsEndOfDuration"));
             Assert.False(Private.Get<ToolStripTextBox>(form, "TextBoxAddress").Enabled);
         }

@@ -33,23 +33,18 @@ namespace ChildBrowser.Tests
             dialogs.Dispose();
         }
 
-        private bool Loaded(string title)
-        {
-            return Private.WaitFor(() => form.Text == title + " - Гогуль");
-        }
-
         private void Go(string url, string title)
         {
             Private.Get<ToolStripTextBox>(form, "TextBoxAddress").Text = url;
             Private.Call(form, "buttonGo_Click", form, EventArgs.Empty);
-            Assert.True(Loaded(title), form.Text);
+            Assert.True(Private.Loaded(form, title), form.Text);
         }
 
         [Fact]
         public void StartOpensTheFamilyPageInChildMode()
         {
             form = Private.Start();
-            Assert.True(Loaded("Семейный вход"));
+            Assert.True(Private.Loaded(form, "Семейный вход"));
             Assert.Equal("детский режим", Private.Get<ToolStripStatusLabel>(form, "ToolStripStatusMode").Text);
         }
 
@@ -60,15 +55,15 @@ namespace ChildBrowser.Tests
             Go(Zoo, "Зоопарк");
             Go(Books, "Детские книги");
             Private.Call(form, "btnGoBack_Click", form, EventArgs.Empty);
-            Assert.True(Loaded("Зоопарк"));
+            Assert.True(Private.Loaded(form, "Зоопарк"));
             Private.Call(form, "btnGoForward_Click", form, EventArgs.Empty);
-            Assert.True(Loaded("Детские книги"));
+            Assert.True(Private.Loaded(form, "Детские книги"));
 
             Private.Get<ToolStripTextBox>(form, "tsSearch").Text = "сказки";
             Private.Call(form, "tsFindButton_Click", form, EventArgs.Empty);
-            Assert.True(Loaded("Поиск: сказки"));
+            Assert.True(Private.Loaded(form, "Поиск: сказки"));
             Private.Call(form, "tsCabinet_Click", form, EventArgs.Empty);
-            Assert.True(Loaded("Личный кабинет"));
+            Assert.True(Private.Loaded(form, "Личный кабинет"));
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace ChildBrowser.Tests
                 ToolStripTextBox address = Private.Get<ToolStripTextBox>(form, "TextBoxAddress");
                 address.Text = "http://127.0.0.1:8080/catalog/zoo.html";
                 Private.Call(form, "textBoxAddress_KeyDown", address, new KeyEventArgs(Keys.Return));
-                Assert.True(Private.WaitFor(() => form.Text == "Зоопарк - Гогуль"), form.Text);
+                Assert.True(Private.Loaded(form, "Зоопарк"), form.Text);
                 Assert.Equal("http://127.0.0.1:8080/catalog/zoo.html", address.Text);
             }
         }
