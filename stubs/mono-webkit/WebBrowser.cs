@@ -73,11 +73,15 @@ namespace Mono.WebKit
         public void Stop() { generation++; }
         public void Go(int index) { throw new NotSupportedException(); }
         public void Go(int index, bool relative) { throw new NotSupportedException(); }
-        public void Go(string url) { Start(Normalize(url), true); }
+        public void Go(string url)
+        {
+            url = Normalize(url);
+            if (url != null) Start(url, true);
+        }
         public void Go(string url, LoadFlags flags) { Go(url); }
         #endregion
 
-        // "site.org/x" is taken as http, "/path" as a file
+        // "site.org/x" is taken as http, "/path" as a file; what gives no absolute URI is null
         private static string Normalize(string url)
         {
             url = (url ?? "").Trim();
@@ -87,7 +91,7 @@ namespace Mono.WebKit
             if (Uri.TryCreate(url, UriKind.Absolute, out uri) &&
                 (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps || uri.Scheme == Uri.UriSchemeFile))
                 return uri.AbsoluteUri;
-            return "http://" + url;
+            return Uri.TryCreate("http://" + url, UriKind.Absolute, out uri) ? uri.AbsoluteUri : null;
         }
 
         private void Start(string url, bool addToHistory)
