@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
 
@@ -36,7 +37,7 @@ namespace Updategl
       UpdateNorriro update = new UpdateNorriro(this.sDomainUpdate, this.sPathUpdate);
       update.GetUpdateInfo();
       this.sSavedFile = Path.Combine(this.sFolder, update.FileName);
-      Ftplib ftp = new Ftplib(this.sDomainUpdate, "FTP_USER", "FTP_PASSWORD");
+      Ftplib ftp = new Ftplib(this.sDomainUpdate, ConfigurationManager.AppSettings["UserUpdate"], ConfigurationManager.AppSettings["PasswordUpdate"]);
       try
       {
         ftp.Connect();

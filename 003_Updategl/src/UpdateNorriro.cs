@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Configuration;
 using System.Windows.Forms;
 
 namespace Updategl
@@ -58,9 +59,9 @@ namespace Updategl
     // Получить информацию об обновлении
     public void GetUpdateInfo()
     {
+      Ftplib ftp = new Ftplib(this.sDomainUpdate, ConfigurationManager.AppSettings["UserUpdate"], ConfigurationManager.AppSettings["PasswordUpdate"]);
       try
       {
-        Ftplib ftp = new Ftplib(this.sDomainUpdate, "FTP_USER", "FTP_PASSWORD");
         ftp.Connect();
         ftp.ChangeDir(this.SPathUpdate);
         // Получить список файлов на сервере
@@ -87,9 +88,6 @@ namespace Updategl
           }
         }//foreach
 
-        // Отключиться от FTP-сервера
-        ftp.Disconnect();
-
         // Получить версию файла
         this.SFileName = sLastFile;
         this.GetVersion(sLastFile);
@@ -98,6 +96,11 @@ namespace Updategl
       {
         // Rethrows unchanged, so callers see the original FTP or parsing exception.
         throw;
+      }
+      finally
+      {
+        // Отключиться от FTP-сервера
+        ftp.Disconnect();
       }
     }//GetUpdateInfo
 
