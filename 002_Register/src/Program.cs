@@ -28,6 +28,7 @@ namespace Register
             {
                 skey.SetValue(sKey, sValue, RegistryValueKind.String);
             }
+            if (skey != null) skey.Close();
             return true;
         }
 
@@ -47,6 +48,7 @@ namespace Register
             {
                 skey.SetValue(sKey, iValue, RegistryValueKind.DWord);
             }
+            if (skey != null) skey.Close();
             return true;
         }
 
@@ -54,11 +56,11 @@ namespace Register
         {
             string subKey = "SOFTWARE\\ZenleNor\\ChildBrowser";
             RegistryKey scriptkey = Registry.LocalMachine;
-            RegistryKey skey = scriptkey.OpenSubKey(subKey, true);
+            RegistryKey skey = scriptkey.OpenSubKey(subKey);
             if (skey != null)
             {
                 // This returns null when the key exists but the named value does not.
-                return skey.GetValue(sRegisterKey);
+                using (skey) return skey.GetValue(sRegisterKey);
             }
             else
             {
