@@ -57,7 +57,7 @@ namespace ChildBrowser
 			}
 			set
 			{
-				SFieldChuid = value;
+				SFieldUid = value;
 			}
 		}
 
@@ -107,9 +107,10 @@ namespace ChildBrowser
 			if (WebBrowserEx1.Document != null)
 			{
 				HtmlElement element = WebBrowserEx1.Document.GetElementFromPoint(e.ClientMousePosition);
+				if (element == null) return;
 				if (element.TagName.ToLower().Equals("a"))
 				{
-				    sUrlForNewWindow = element.GetAttribute("href").ToLower();
+				    sUrlForNewWindow = element.GetAttribute("href");
 				}
 				else
 				{
@@ -119,7 +120,7 @@ namespace ChildBrowser
 						{
 							if (element.Parent.TagName.ToLower().Equals("a"))
 							{
-                                sUrlForNewWindow = element.Parent.GetAttribute("href").ToLower();
+                                sUrlForNewWindow = element.Parent.GetAttribute("href");
 								break;
 							}
 							element = element.Parent;
@@ -141,7 +142,7 @@ namespace ChildBrowser
 	    private void WebBrowserEx1_Navigating(object sender, WebBrowserNavigatingEventArgs e)
 		{
 		    flagControl.Enabled = true;
-            if (!isCheckSite && e.Url.ToString().ToLower().IndexOf("javascript") == -1 && !BFamilyEnter && !IsStepByBanner && !BParentMode)
+            if (!isCheckSite && !e.Url.Scheme.Equals("javascript") && !BFamilyEnter && !IsStepByBanner && !BParentMode)
 			{
 			    if (ObjSettings.ServerDomain.Equals(e.Url.Host))
 			    {
@@ -568,6 +569,7 @@ namespace ChildBrowser
 					try
 					{
 						scCustomized.Start();
+						scCustomized.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
 					}
 					catch (Exception)
 					{
@@ -781,6 +783,7 @@ namespace ChildBrowser
 				try
 				{
 					scCustomized.Start();
+					scCustomized.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(30));
 				}
 				catch (Exception)
 				{
@@ -994,7 +997,7 @@ namespace ChildBrowser
                                           Filter = "HTML документы (*.html)|*.html|All files (*.*)|*.*"
                                       } ;
 
-            file.ShowDialog();
+            if (file.ShowDialog() != DialogResult.OK) return;
             isCheckSite = true;
 			WebBrowserEx1.Navigate(file.FileName);
 		}
@@ -1347,7 +1350,7 @@ namespace ChildBrowser
 		private void WebBrowserEx1_ProgressChanged(object sender, WebBrowserProgressChangedEventArgs e)
 		{
 			ToolStripProgressBar1.Maximum = (int)e.MaximumProgress;
-			ToolStripProgressBar1.Value = (int)e.CurrentProgress;
+			ToolStripProgressBar1.Value = Math.Max(0, Math.Min((int)e.CurrentProgress, ToolStripProgressBar1.Maximum));
 			ToolStripProgressBar1.Visible = e.MaximumProgress != e.CurrentProgress;
 		}
 
@@ -1460,7 +1463,7 @@ namespace ChildBrowser
 		{
 			string strChuid = (string)ObjRegister.GetRegisterValue("chuid");
 			string urlSearch = string.Format("http://{0}:{1}/child_account/search.php?search={2}&cui={3}",
-			                                 ObjSettings.ServerDomain, ObjSettings.MainPort, tsSearch.Text, strChuid);
+			                                 ObjSettings.ServerDomain, ObjSettings.MainPort, Uri.EscapeDataString(tsSearch.Text), strChuid);
 			isCheckSite = true;
 			WebBrowserEx1.Navigate(urlSearch);
 		}

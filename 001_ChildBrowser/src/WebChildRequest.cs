@@ -19,6 +19,7 @@ namespace ChildBrowser
         {
             Register.Register Reg = new Register.Register();
             string strResp="";
+            HttpWebResponse wRsp = null;
             try
             {
                 HttpWebRequest wRqst=(HttpWebRequest) WebRequest.Create(sUrlRequest);
@@ -30,7 +31,7 @@ namespace ChildBrowser
                 wRqst.Credentials=CredentialCache.DefaultCredentials;
                 wRqst.UserAgent = "ChildBrowser"; 
                 
-                HttpWebResponse wRsp=(HttpWebResponse)wRqst.GetResponse();
+                wRsp=(HttpWebResponse)wRqst.GetResponse();
                 Stream objStream;
 
                 objStream = wRsp.GetResponseStream();
@@ -57,6 +58,10 @@ namespace ChildBrowser
                 // match each.
                 return "invalid url";
             }
+            finally
+            {
+                if (wRsp != null) wRsp.Close();
+            }
            
             return strResp;
         }
@@ -64,6 +69,7 @@ namespace ChildBrowser
         public string PostStrResponce(string sUrlRequest, byte[] bData)
         {
             string strResp="";
+            HttpWebResponse wRsp = null;
             try
             {
                 HttpWebRequest wRqst = (HttpWebRequest)WebRequest.Create(sUrlRequest);
@@ -72,11 +78,12 @@ namespace ChildBrowser
                 wRqst.ContentLength = bData.Length;
                 Stream newStream = wRqst.GetRequestStream();
                 newStream.Write(bData,0,bData.Length);
+                newStream.Close();
 
                 // Set after the request stream is opened.
                 wRqst.Credentials = CredentialCache.DefaultCredentials;
 
-                HttpWebResponse wRsp = (HttpWebResponse)wRqst.GetResponse();
+                wRsp = (HttpWebResponse)wRqst.GetResponse();
                 Stream objStream;
 
                 objStream = wRsp.GetResponseStream();
@@ -91,6 +98,10 @@ namespace ChildBrowser
             catch (Exception)
             {
                 return "Invalid URL";
+            }
+            finally
+            {
+                if (wRsp != null) wRsp.Close();
             }
 
             return strResp;

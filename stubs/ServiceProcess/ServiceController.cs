@@ -47,6 +47,14 @@ namespace System.ServiceProcess
             Console.WriteLine("service {0}: started", serviceName);
         }
 
+        // Start above runs the service at once, so there is nothing to wait for: a service
+        // that is not in the state asked for now will not come to it
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
+        {
+            if (Status != desiredStatus)
+                throw new TimeoutException("Service " + serviceName + " did not reach the state " + desiredStatus + ".");
+        }
+
         public void ExecuteCommand(int command)
         {
             if (Status != ServiceControllerStatus.Running)

@@ -43,6 +43,11 @@ namespace ChildBrowser.Tests
         [Fact]
         public void ControlServiceVerdicts()
         {
+            // The address bar's way: a blocked site is checked whatever words its address holds
+            Private.Get<ToolStripTextBox>(form, "TextBoxAddress").Text = "http://127.0.0.1:8080/catalog/games.html?javascript";
+            Private.Call(form, "buttonGo_Click", form, EventArgs.Empty);
+            Assert.True(Private.Loaded(form, "Сайт запрещен"), form.Text);
+
             Assert.Equal(2, Private.Call(form, "CheckSite", "http://127.0.0.1:8080/catalog/zoo.html"));
 
             Assert.Equal(0, Private.Call(form, "CheckSite", "http://127.0.0.1:8080/catalog/games.html"));

@@ -17,6 +17,8 @@ namespace ChildBrowser.Tests
                 Private.Call(form, "textBoxAddress_KeyDown", address, new KeyEventArgs(Keys.Return));
                 Assert.True(Private.Loaded(form, "Зоопарк"), form.Text);
                 Assert.Equal("http://127.0.0.1:8080/catalog/zoo.html", address.Text);
+                // An engine reports a finished download as -1
+                Private.Call(form, "WebBrowserEx1_ProgressChanged", form, new WebBrowserProgressChangedEventArgs(-1, 100));
             }
         }
     }
