@@ -7,7 +7,7 @@ namespace ChildBrowser
         private System.Windows.Forms.Panel PanelTop;
         private System.Windows.Forms.MenuStrip MainMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem TsFile;
-        private System.Windows.Forms.ToolStripMenuItem TsView;
+        private System.Windows.Forms.ToolStripMenuItem TsEdit;
         private System.Windows.Forms.StatusStrip StatusStripAll;
         private System.Windows.Forms.Panel Panel3;
         private System.Windows.Forms.ToolStripStatusLabel ToolStripStatus;
@@ -30,7 +30,7 @@ namespace ChildBrowser
 		private System.Windows.Forms.ToolStripMenuItem        TsPrint;
 		private System.Windows.Forms.ToolStripSeparator       ToolStripSeparator3;
 		private System.Windows.Forms.ToolStripMenuItem        TsExit;
-		private System.Windows.Forms.ToolStripMenuItem        PsPrintPreview;
+		private System.Windows.Forms.ToolStripMenuItem        TsPrintPreview;
 
 		private System.Windows.Forms.ToolStripMenuItem        CtrlXToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem        CtrlCToolStripMenuItem;
@@ -58,7 +58,7 @@ namespace ChildBrowser
         private string SFieldUid;
         private string SFieldChuid;
 
-		private bool bStartWitchParam;
+		private bool bStartWithParam;
 		private System.Windows.Forms.ToolStripMenuItem CtrlAToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem CtrlZToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem CtrlYToolStripMenuItem;
@@ -81,7 +81,7 @@ namespace ChildBrowser
 		private System.ComponentModel.IContainer components;
         #endregion
 
-        private System.Windows.Forms.WebBrowser WebBanner4;
+        private System.Windows.Forms.WebBrowser WebBanner;
 		private System.Windows.Forms.WebBrowser WebBrowserEx1;
 	    private readonly string StrUrlByStart;
         private System.Windows.Forms.Timer ShowBannerTimer;
@@ -137,7 +137,7 @@ namespace ChildBrowser
             this.toolStripLabel2 = new System.Windows.Forms.ToolStripLabel();
             this.tsSearch = new System.Windows.Forms.ToolStripTextBox();
             this.tsFindButton = new System.Windows.Forms.ToolStripButton();
-            this.WebBanner4 = new System.Windows.Forms.WebBrowser();
+            this.WebBanner = new System.Windows.Forms.WebBrowser();
             this.MainStrip = new System.Windows.Forms.ToolStrip();
             this.BtnGoBack = new System.Windows.Forms.ToolStripButton();
             this.BtnGoForward = new System.Windows.Forms.ToolStripButton();
@@ -156,11 +156,11 @@ namespace ChildBrowser
             this.TsSaveAs = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.TsProperties = new System.Windows.Forms.ToolStripMenuItem();
-            this.PsPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
+            this.TsPrintPreview = new System.Windows.Forms.ToolStripMenuItem();
             this.TsPrint = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.TsExit = new System.Windows.Forms.ToolStripMenuItem();
-            this.TsView = new System.Windows.Forms.ToolStripMenuItem();
+            this.TsEdit = new System.Windows.Forms.ToolStripMenuItem();
             this.CtrlZToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CtrlYToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
@@ -228,7 +228,7 @@ namespace ChildBrowser
             this.TableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 946F));
             this.TableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.TableLayoutPanel1.Controls.Add(this.AddressStrip, 0, 1);
-            this.TableLayoutPanel1.Controls.Add(this.WebBanner4, 1, 0);
+            this.TableLayoutPanel1.Controls.Add(this.WebBanner, 1, 0);
             this.TableLayoutPanel1.Controls.Add(this.MainStrip, 0, 0);
             this.TableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.TableLayoutPanel1.Location = new System.Drawing.Point(0, 24);
@@ -305,19 +305,19 @@ namespace ChildBrowser
             this.tsFindButton.Text = "Найти";
             this.tsFindButton.Click += new System.EventHandler(this.tsFindButton_Click);
             // 
-            // WebBanner4
+            // WebBanner
             // 
-            this.WebBanner4.AllowWebBrowserDrop = false;
-            this.WebBanner4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.WebBanner4.IsWebBrowserContextMenuEnabled = false;
-            this.WebBanner4.Location = new System.Drawing.Point(949, 3);
-            this.WebBanner4.MinimumSize = new System.Drawing.Size(20, 20);
-            this.WebBanner4.Name = "WebBanner4";
-            this.TableLayoutPanel1.SetRowSpan(this.WebBanner4, 2);
-            this.WebBanner4.ScrollBarsEnabled = false;
-            this.WebBanner4.Size = new System.Drawing.Size(285, 57);
-            this.WebBanner4.TabIndex = 9;
-            this.WebBanner4.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.WebBanner4_DocumentCompleted);
+            this.WebBanner.AllowWebBrowserDrop = false;
+            this.WebBanner.Dock = System.Windows.Forms.DockStyle.Top;
+            this.WebBanner.IsWebBrowserContextMenuEnabled = false;
+            this.WebBanner.Location = new System.Drawing.Point(949, 3);
+            this.WebBanner.MinimumSize = new System.Drawing.Size(20, 20);
+            this.WebBanner.Name = "WebBanner";
+            this.TableLayoutPanel1.SetRowSpan(this.WebBanner, 2);
+            this.WebBanner.ScrollBarsEnabled = false;
+            this.WebBanner.Size = new System.Drawing.Size(285, 57);
+            this.WebBanner.TabIndex = 9;
+            this.WebBanner.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.WebBanner_DocumentCompleted);
             // 
             // MainStrip
             // 
@@ -422,7 +422,7 @@ namespace ChildBrowser
             // 
             this.MainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.TsFile,
-            this.TsView,
+            this.TsEdit,
             this.FavoriteItems,
             this.TsService,
             this.HelpToolStripMenuItem});
@@ -444,7 +444,7 @@ namespace ChildBrowser
             this.TsSaveAs,
             this.ToolStripSeparator2,
             this.TsProperties,
-            this.PsPrintPreview,
+            this.TsPrintPreview,
             this.TsPrint,
             this.ToolStripSeparator3,
             this.TsExit});
@@ -504,12 +504,12 @@ namespace ChildBrowser
             this.TsProperties.Text = "Параметры страницы...";
             this.TsProperties.Click += new System.EventHandler(this.tsProperties_Click);
             // 
-            // PsPrintPreview
+            // TsPrintPreview
             // 
-            this.PsPrintPreview.Name = "PsPrintPreview";
-            this.PsPrintPreview.Size = new System.Drawing.Size(241, 22);
-            this.PsPrintPreview.Text = "Предварительный просмотр...";
-            this.PsPrintPreview.Click += new System.EventHandler(this.psPrintPreview_Click);
+            this.TsPrintPreview.Name = "TsPrintPreview";
+            this.TsPrintPreview.Size = new System.Drawing.Size(241, 22);
+            this.TsPrintPreview.Text = "Предварительный просмотр...";
+            this.TsPrintPreview.Click += new System.EventHandler(this.tsPrintPreview_Click);
             // 
             // TsPrint
             // 
@@ -530,9 +530,9 @@ namespace ChildBrowser
             this.TsExit.Text = "Выход";
             this.TsExit.Click += new System.EventHandler(this.tsExit_Click);
             // 
-            // TsView
+            // TsEdit
             // 
-            this.TsView.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.TsEdit.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.CtrlZToolStripMenuItem,
             this.CtrlYToolStripMenuItem,
             this.ToolStripSeparator6,
@@ -542,9 +542,9 @@ namespace ChildBrowser
             this.ToolStripSeparator4,
             this.CtrlAToolStripMenuItem,
             this.tsFindText});
-            this.TsView.Name = "ВидToolStripMenuItem";
-            this.TsView.Size = new System.Drawing.Size(56, 20);
-            this.TsView.Text = "Правка";
+            this.TsEdit.Name = "ПравкаToolStripMenuItem";
+            this.TsEdit.Size = new System.Drawing.Size(56, 20);
+            this.TsEdit.Text = "Правка";
             // 
             // CtrlZToolStripMenuItem
             // 

@@ -21,7 +21,7 @@ namespace ChildBrowser
 
 		private readonly Register.Register ObjRegister = new Register.Register();
 		private readonly SettingsBrowser ObjSettings = new SettingsBrowser();
-		private readonly EmulationKeys ObjEmylation = new EmulationKeys();
+		private readonly EmulationKeys ObjEmulation = new EmulationKeys();
 
 		private static readonly string OsVersion = Environment.OSVersion.VersionString;
 		private static readonly int ScreenWidth = Screen.PrimaryScreen.Bounds.Width;
@@ -39,7 +39,7 @@ namespace ChildBrowser
         {
             InitializeComponent();
 
-			bStartWitchParam = true;
+			bStartWithParam = true;
 			BNotShowUpdate = true;
 			StrUrlByStart = sUrl;
 	        BParentMode = sMode.Equals("parent");
@@ -666,7 +666,7 @@ namespace ChildBrowser
 			WebBrowserEx1.ShowPropertiesDialog();
 		}
 
-	    private void psPrintPreview_Click(object sender, System.EventArgs e)
+	    private void tsPrintPreview_Click(object sender, System.EventArgs e)
 		{
 			WebBrowserEx1.ShowPrintPreviewDialog();
 		}
@@ -745,7 +745,7 @@ namespace ChildBrowser
 		private void InitMainForm()
 		{
 			ToolStripProgressBar1.Visible = false;
-			if (bStartWitchParam)
+			if (bStartWithParam)
 			{
                 BNotShowUpdate = true;
 			}
@@ -803,7 +803,7 @@ namespace ChildBrowser
                 SetModeWorkService(200);
             }
 
-			if (bStartWitchParam && (!string.IsNullOrEmpty(SFieldChuid) || BParentMode))
+			if (bStartWithParam && (!string.IsNullOrEmpty(SFieldChuid) || BParentMode))
 			{
 				if (!IsTestSite) WebBrowserEx1.Navigate(StrUrlByStart);
 				TextBoxAddress.Enabled = true;
@@ -829,7 +829,7 @@ namespace ChildBrowser
 
 		private void InitFamily(bool bFamilyClick)
 		{
-			if (bStartWitchParam && bFamilyClick)
+			if (bStartWithParam && bFamilyClick)
 			{
 				System.Windows.Forms.MessageBox.Show("Смена пользователя может происходить только из первоначально запущенного окна приложения.\nПопробуйте перезапустить программу и повторите попытку входа.", "Семейный вход", MessageBoxButtons.OK);
 			}
@@ -933,32 +933,32 @@ namespace ChildBrowser
 
 	    private void CTRL_CToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ObjEmylation.Press_CTRL_C();
+			ObjEmulation.Press_CTRL_C();
 		}
 
 	    private void CTRL_ZToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ObjEmylation.Press_CTRL_Z();
+			ObjEmulation.Press_CTRL_Z();
 		}
 
 		private void CTRL_YToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ObjEmylation.Press_CTRL_Y();
+			ObjEmulation.Press_CTRL_Y();
 		}
 
 		private void CTRL_XToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ObjEmylation.Press_CTRL_X();
+			ObjEmulation.Press_CTRL_X();
 		}
 
 		private void CTRL_VToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ObjEmylation.Press_CTRL_V();
+			ObjEmulation.Press_CTRL_V();
 		}
 
 		private void CTRL_AToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ObjEmylation.Press_CTRL_A();
+			ObjEmulation.Press_CTRL_A();
 		}
 
 	    private void NewWindowToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1014,13 +1014,13 @@ namespace ChildBrowser
                 string ServerDomain = ObjSettings.ServerDomain;
                 string urlShowImage = string.Format("http://{0}:{2}/child_account/banner_show.php?cui={1}", ServerDomain, sChuid, ObjSettings.MainPort);
 
-                WebBanner4.Navigate(urlShowImage);
+                WebBanner.Navigate(urlShowImage);
             }
             else
             {
                 string ServerDomain = ObjSettings.ServerDomain;
                 string urlShowImage = string.Format("http://{0}:{1}/child_account/banner_show.php?cui=0", ServerDomain, ObjSettings.MainPort);
-                WebBanner4.Navigate(urlShowImage);
+                WebBanner.Navigate(urlShowImage);
             }
         }
 
@@ -1050,9 +1050,9 @@ namespace ChildBrowser
                 try
                 {
                     WebChildRequest ObjRequestChuid = new WebChildRequest();
-                    if (WebBanner4.Document != null)
-                        if (WebBanner4.Document.Body != null)
-                            strBody = WebBanner4.Document.Body.InnerHtml;
+                    if (WebBanner.Document != null)
+                        if (WebBanner.Document.Body != null)
+                            strBody = WebBanner.Document.Body.InnerHtml;
                     if (!string.IsNullOrEmpty(strBody))
                     {
                         string strVersion = (string) ObjRegister.GetRegisterValue("version");
@@ -1104,9 +1104,9 @@ namespace ChildBrowser
             try
             {
                 
-                if (WebBanner4.Document != null)
-                    if (WebBanner4.Document.Body != null)
-                        strBody = WebBanner4.Document.Body.InnerHtml;
+                if (WebBanner.Document != null)
+                    if (WebBanner.Document.Body != null)
+                        strBody = WebBanner.Document.Body.InnerHtml;
                 if (!string.IsNullOrEmpty(strBody))
                 {
                     string[] arSize = strBody.Split(new string[] { "<bannersize " }, StringSplitOptions.None);
@@ -1145,12 +1145,12 @@ namespace ChildBrowser
                         TableLayoutPanel1.ColumnStyles[1].Width = IWidth;
                     }
 
-                    WebBanner4.Height = IHeight > 90 ? 90 : IHeight;
+                    WebBanner.Height = IHeight > 90 ? 90 : IHeight;
                     TransparentPanel1.Size =
                         new Size((int) TableLayoutPanel1.ColumnStyles[0].Width - 6, TableLayoutPanel1.Size.Height);
 
                 }
-                TransparentPanel1.Location = new Point(WebBanner4.Location.X, WebBanner4.Location.Y + 22);
+                TransparentPanel1.Location = new Point(WebBanner.Location.X, WebBanner.Location.Y + 22);
             }
             catch (Exception)
             {
@@ -1270,7 +1270,7 @@ namespace ChildBrowser
 			UpdateProgram();
 		}
 
-		private void WebBanner4_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+		private void WebBanner_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
 		{
 			SetBannerSize();
 		}
@@ -1470,7 +1470,7 @@ namespace ChildBrowser
 
 		private void tsFindText_Click(object sender, EventArgs e)
 		{
-			ObjEmylation.Press_CTRL_F();
+			ObjEmulation.Press_CTRL_F();
 		}
 
 		private void WebBrowserEx1_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
