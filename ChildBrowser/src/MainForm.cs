@@ -304,8 +304,6 @@ namespace ChildBrowser
 		{
 		    ToolStripStatus.Text = eUrl;
 
-		    string ServerDomain = ObjSettings.ServerDomain;
-
 			if (eUrl.ToLower().IndexOf("child_account/site") == -1)
 		    {
 		        if (!eUrl.Equals("about:blank"))
@@ -341,7 +339,7 @@ namespace ChildBrowser
 		                case 130:
 		                    isCheckSite = true;
 		                    return 0;
-		                case 140:
+		                case ValidateUrl.NoConnection:
                             System.Windows.Forms.MessageBox.Show("Ошибка 140. Соединение не было установлено.", "Гогуль", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                             isCheckSite = true;
 		                    WebBrowserEx1.Navigate("about:blank");

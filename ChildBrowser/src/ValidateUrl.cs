@@ -6,7 +6,7 @@ namespace ChildBrowser
     class ValidateUrl
     {
         // Нет соединения со службой
-        private const int NoConnection = 140;
+        public const int NoConnection = 140;
 
         private readonly string sRequest;
 
