@@ -92,11 +92,6 @@ namespace Updategl
         this.SFileName = sLastFile;
         this.GetVersion(sLastFile);
       }
-      catch (Exception)
-      {
-        // Rethrows unchanged, so callers see the original FTP or parsing exception.
-        throw;
-      }
       finally
       {
         // Отключиться от FTP-сервера
@@ -125,9 +120,8 @@ namespace Updategl
 
       if (result == DialogResult.OK)
       {
-        string patch = fbd.SelectedPath;
         // The progress window is shown modeless; this method returns before the download finishes.
-        ProgressUpdate progrUpdate = new ProgressUpdate(patch, this.sDomainUpdate, this.SPathUpdate);
+        ProgressUpdate progrUpdate = new ProgressUpdate(fbd.SelectedPath, this.sDomainUpdate, this.SPathUpdate);
         progrUpdate.Show();
       }
     }//GetAndSafeFile
