@@ -17,7 +17,6 @@ namespace ChildBrowser
         /// Запрос
         public string GetStrResponce(string sUrlRequest)
         {
-            Register.Register Reg = new Register.Register();
             string strResp="";
             HttpWebResponse wRsp = null;
             try
@@ -32,13 +31,10 @@ namespace ChildBrowser
                 wRqst.UserAgent = "ChildBrowser"; 
                 
                 wRsp=(HttpWebResponse)wRqst.GetResponse();
-                Stream objStream;
-
-                objStream = wRsp.GetResponseStream();
                 
                 // The reply is always decoded as Windows-1251, whatever charset the server
                 // declares.
-                StreamReader sRead = new StreamReader(objStream, Encoding.GetEncoding(1251));
+                StreamReader sRead = new StreamReader(wRsp.GetResponseStream(), Encoding.GetEncoding(1251));
 
                 strResp=sRead.ReadToEnd();
 
@@ -47,7 +43,7 @@ namespace ChildBrowser
             }
             catch (Exception ex)
             {
-                string TargetDir = (string)Reg.GetRegisterValue("targetdir");
+                string TargetDir = (string)GetRegisterValue("targetdir");
                 // The path is a plain concatenation, so "targetdir" must end with a separator; the
                 // file is opened in append mode.
                 TextWriter tw = new StreamWriter(string.Format("{0}log.txt",TargetDir),true);
@@ -84,11 +80,8 @@ namespace ChildBrowser
                 wRqst.Credentials = CredentialCache.DefaultCredentials;
 
                 wRsp = (HttpWebResponse)wRqst.GetResponse();
-                Stream objStream;
 
-                objStream = wRsp.GetResponseStream();
-
-                StreamReader sRead = new StreamReader(objStream, Encoding.GetEncoding(1251));
+                StreamReader sRead = new StreamReader(wRsp.GetResponseStream(), Encoding.GetEncoding(1251));
 
                 strResp = sRead.ReadToEnd();
 
