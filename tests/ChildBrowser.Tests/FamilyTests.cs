@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ChildBrowser.Tests
 {
-    // Through MainForm as the program joins it, against the family site stand-in (stubs/site/family.json).
+    // Through MainForm, against the family site stand-in (stubs/site/family.json).
     public class FamilyTests : IDisposable
     {
         private const string Site = "http://localhost:8080/child_account/";

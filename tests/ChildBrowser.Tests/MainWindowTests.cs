@@ -7,8 +7,8 @@ using Xunit;
 
 namespace ChildBrowser.Tests
 {
-    // The other jobs of the main window, through MainForm's own handlers, against the stand-ins.
-    public class JobTests : IDisposable
+    // The main window's other commands, through MainForm's own handlers, against the stand-ins.
+    public class MainWindowTests : IDisposable
     {
         private const string Uid = "2bde8ad339011141817b56ebb5ae85fbf5384fdd8d7579c8bd32f7122199262d";
         private const string Zoo = "http://127.0.0.1:8080/catalog/zoo.html";
@@ -19,7 +19,7 @@ namespace ChildBrowser.Tests
         private readonly Dialogs dialogs = new Dialogs();
         private MainForm form;
 
-        public JobTests()
+        public MainWindowTests()
         {
             Directory.CreateDirectory(dir);
             reg.SetRegisterValue("targetdir", dir);
